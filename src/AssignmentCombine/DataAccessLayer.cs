@@ -7,8 +7,72 @@ using System.Diagnostics;
 using System.Runtime.CompilerServices;
 using System.Web;
 using System.Data.SqlClient;
+using System.Configuration;
+using System.Data.Common;
 
 namespace AssignmentCombine {
+	/// <summary>
+	/// The DataContext for the two mapped tables. It opens the named connection string of App.config
+	/// with the ADO.NET provider that its providerName names.
+	/// </summary>
+	public partial class DataAccessLayerDataContext : System.Data.Linq.DataContext
+	{
+		private static System.Data.Linq.Mapping.MappingSource mappingSource = new AttributeMappingSource();
+
+		public DataAccessLayerDataContext() :
+				base(Connect(ConfigurationManager.ConnectionStrings["AssignmentCombine.My.MySettings.BusConnectionString"]), mappingSource)
+		{
+		}
+
+		private static DbConnection Connect(ConnectionStringSettings settings)
+		{
+			DbConnection connection = DbProviderFactories.GetFactory(settings.ProviderName).CreateConnection();
+			connection.ConnectionString = settings.ConnectionString;
+			return connection;
+		}
+
+		public System.Data.Linq.Table<Staff> Staffs
+		{
+			get
+			{
+				return this.GetTable<Staff>();
+			}
+		}
+
+		public System.Data.Linq.Table<Login_History> Login_Histories
+		{
+			get
+			{
+				return this.GetTable<Login_History>();
+			}
+		}
+
+		/// <summary>
+		/// Reads the tables that no entity maps: {0}, {1} ... in the SQL stand for the values, which
+		/// go to the database as parameters, as in ExecuteCommand.
+		/// </summary>
+		public DataTable Query(string sql, params object[] values)
+		{
+			DbCommand command = (DbCommand)this.Connection.CreateCommand();
+			for (int i = 0; i < values.Length; i++)
+			{
+				DbParameter parameter = command.CreateParameter();
+				parameter.ParameterName = "@p" + i;
+				parameter.Value = values[i];
+				command.Parameters.Add(parameter);
+				sql = sql.Replace("{" + i + "}", "@p" + i);
+			}
+			command.CommandText = sql;
+			this.Connection.Open();
+			DataTable table = new DataTable();
+			using (DbDataReader reader = command.ExecuteReader(CommandBehavior.CloseConnection))
+			{
+				table.Load(reader);
+			}
+			return table;
+		}
+	}
+
 	/// <summary>
 	/// Maps to dbo.Staff. Every setter raises PropertyChanging before the write and PropertyChanged
 	/// after it, and only when the value differs, so LINQ to SQL can track the edit and bound

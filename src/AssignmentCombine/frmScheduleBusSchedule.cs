@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace AssignmentCombine
+{
+    public class frmScheduleBusSchedule : Form
+    {
+    }
+}
