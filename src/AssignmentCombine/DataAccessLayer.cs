@@ -48,8 +48,8 @@ namespace AssignmentCombine {
 		}
 
 		/// <summary>
-		/// Reads the tables that no entity maps: {0}, {1} ... in the SQL stand for the values, which
-		/// go to the database as parameters, as in ExecuteCommand.
+		/// Reads and writes the tables that no entity maps: {0}, {1} ... in the SQL stand for the
+		/// values, which go to the database as parameters as in ExecuteCommand, null too.
 		/// </summary>
 		public DataTable Query(string sql, params object[] values)
 		{
