@@ -4,7 +4,7 @@
 # Start: bash stubs/mariadb.sh   Stop: bash stubs/mariadb.sh stop
 set -e
 dir=/tmp/assignmentcombine-db
-[ -f $dir/pid ] && { kill "$(cat $dir/pid)" 2>/dev/null || true; while [ -e $dir/sock ]; do sleep 0.2; done; }
+if [ -f $dir/pid ]; then pid=$(cat $dir/pid); kill $pid 2>/dev/null || true; while kill -0 $pid 2>/dev/null; do sleep 0.2; done; fi
 [ "$1" = stop ] && exit 0
 rm -rf $dir && mkdir -p $dir
 mariadb-install-db --no-defaults --user=root --datadir=$dir/data > $dir/install.log

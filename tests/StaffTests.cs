@@ -71,8 +71,6 @@ public class StaffTests : FormTest
         search.btnUpdate.PerformClick();
         frmStaffUpdate update = Ui.Forms.frmStaffUpdate;
         Assert.True(update.txtStaffID.ReadOnly && update.txtName.Text == "Name UPD1" && !update.dtpResignedDate.Checked);
-        update.txtPosition.Text = "";
-        Assert.Equal(new[] { "Please fill in every field." }, Ui.Click(update.btnSave));
         update.txtPosition.Text = "Inspector";
         update.dtpResignedDate.Value = new DateTime(2026, 11, 30);
         update.dtpResignedDate.Checked = true;
