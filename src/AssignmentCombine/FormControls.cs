@@ -71,6 +71,20 @@ namespace AssignmentCombine
             return true;
         }
 
+        /// <summary>
+        /// Finds the staff whose ID is typed in the box, or tells that there is none.
+        /// </summary>
+        internal static Staff FindStaff(DataAccessLayerDataContext db, TextBox staffID)
+        {
+            string id = staffID.Text.Trim();
+            Staff staff = db.Staffs.SingleOrDefault(s => s.Staff_ID == id);
+            if (staff == null)
+            {
+                MessageBox.Show("Staff ID not found.");
+            }
+            return staff;
+        }
+
         internal static void Clear(this Form form)
         {
             foreach (TextBox box in form.Controls.OfType<TextBox>())

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace AssignmentCombine
@@ -28,16 +27,12 @@ namespace AssignmentCombine
         {
             if (FormControls.Missing(txtStaffID, txtPassword))
                 return;
-            string id = txtStaffID.Text.Trim();
             using (DataAccessLayerDataContext db = new DataAccessLayerDataContext())
             {
-                Staff staff = db.Staffs.SingleOrDefault(s => s.Staff_ID == id);
+                Staff staff = FormControls.FindStaff(db, txtStaffID);
                 if (staff == null)
-                {
-                    MessageBox.Show("Staff ID not found.");
                     return;
-                }
-                DataTable password = db.Query("SELECT Password FROM Staff_Password WHERE Staff_ID = {0}", id);
+                DataTable password = db.Query("SELECT Password FROM Staff_Password WHERE Staff_ID = {0}", staff.Staff_ID);
                 if (password.Rows.Count == 0 || (string)password.Rows[0][0] != txtPassword.Text)
                 {
                     MessageBox.Show("Wrong password.");

@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Windows.Forms;
 
 namespace AssignmentCombine
@@ -20,17 +19,12 @@ namespace AssignmentCombine
         {
             if (FormControls.Missing(txtStaffID))
                 return;
-            string id = txtStaffID.Text.Trim();
+            Staff staff;
             using (DataAccessLayerDataContext db = new DataAccessLayerDataContext())
-            {
-                Staff staff = db.Staffs.SingleOrDefault(s => s.Staff_ID == id);
-                if (staff == null)
-                {
-                    MessageBox.Show("Staff ID not found.");
-                    return;
-                }
-                My.MyProject.Forms.frmLoginSecurityQuestion.staff = staff;
-            }
+                staff = FormControls.FindStaff(db, txtStaffID);
+            if (staff == null)
+                return;
+            My.MyProject.Forms.frmLoginSecurityQuestion.staff = staff;
             Close();
             My.MyProject.Forms.frmLoginSecurityQuestion.Show();
         }
