@@ -62,8 +62,9 @@ public class LoginTests : FormTest
         Ui.Login();
         DateTime login = Ui.Forms.frmLoginMenu.login.Login_Date_Time;
         frmLoginMenu menu = Ui.Forms.frmLoginMenu;
+        menu.btnBooking.PerformClick();
         menu.btnLogout.PerformClick();
-        Assert.True(menu.IsDisposed);
+        Assert.True(menu.IsDisposed && Ui.Forms.m_frmBookingMainPage.IsDisposed);
         Assert.True(Ui.Forms.frmLogin.Visible);
         Assert.Equal("", Ui.Forms.frmLogin.txtStaffID.Text + Ui.Forms.frmLogin.txtPassword.Text);
         Assert.NotNull(Row(login).Logout_Date_Time);

@@ -14,6 +14,7 @@ namespace AssignmentCombine
         public frmBookingSummary()
         {
             Text = "Booking Summary";
+            AutoSize = true;
             this.Add("Customer", lblCustomer);
             this.Add("Schedule", lblSchedule);
             this.Add("Seats", lblSeats);

@@ -37,6 +37,10 @@ namespace AssignmentCombine
                 db.Login_Histories.SingleOrDefault(h => h.Login_Date_Time == login.Login_Date_Time).Logout_Date_Time = DateTime.Now;
                 db.SubmitChanges();
             }
+            // The module forms that this login opened go with it.
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList())
+                if (!(form is frmLogin || form is frmSplashScreen))
+                    form.Close();
             My.MyProject.Forms.frmLogin.Clear();
             My.MyProject.Forms.frmLogin.Show();
         }

@@ -13,6 +13,7 @@ namespace AssignmentCombine
         public frmLoginSecurityQuestion()
         {
             Text = "Security Question";
+            AutoSize = true;
             this.Add("Question", lblQuestion);
             this.Add("Answer", txtAnswer);
             btnNext = this.Button("Next", btnNext_Click);
