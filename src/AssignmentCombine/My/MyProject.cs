@@ -161,7 +161,7 @@ namespace AssignmentCombine.My
                 }
                 // A disposed form is treated like null, so reading the property after the user
                 // closed the form yields a fresh instance rather than a dead one.
-                if (((object)Instance == null) || Instance.IsDisposed)
+                if (Instance == null || Instance.IsDisposed)
                 {
                     // The table is thread-static, so each thread lazily creates its own on first
                     // use and never sees another thread's entries.
@@ -189,10 +189,9 @@ namespace AssignmentCombine.My
                     }
                     catch (global::System.Reflection.TargetInvocationException exception) when (SetProjectError(exception) && exception.InnerException != null)
                     {
-                        string Message = Utils.GetResourceString("WinForms_SeeInnerException", new string[] { exception.InnerException.Message });
                         // The inner exception is rethrown as the cause so the form constructor's
                         // own failure is what the caller sees.
-                        throw new System.InvalidOperationException(Message, exception.InnerException);
+                        throw new System.InvalidOperationException(Utils.GetResourceString("WinForms_SeeInnerException", new string[] { exception.InnerException.Message }), exception.InnerException);
                     }
                     finally
                     {
@@ -814,10 +813,8 @@ namespace AssignmentCombine.My
             }
 
             [EditorBrowsable(EditorBrowsableState.Never)]
-            internal Type GetType()
+            internal new Type GetType()
             {
-                // Hides Object.GetType without the new modifier, so the compiler warns; both
-                // return the same type.
                 return typeof(global::AssignmentCombine.My.MyProject.MyForms);
             }
 
