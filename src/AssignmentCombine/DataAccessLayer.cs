@@ -53,7 +53,7 @@ namespace AssignmentCombine {
 		/// </summary>
 		public DataTable Query(string sql, params object[] values)
 		{
-			DbCommand command = (DbCommand)this.Connection.CreateCommand();
+			DbCommand command = this.Connection.CreateCommand();
 			for (int i = 0; i < values.Length; i++)
 			{
 				DbParameter parameter = command.CreateParameter();
